@@ -1,0 +1,502 @@
+using System;
+using System.Collections;
+using iTextSharp.text.pdf;
+
+namespace PDFMetadataEditor
+{
+	/// <summary>
+	/// This class is a copy of iTextSharp PdfViewerPreferences.
+	/// It is used to show PdfViewerPreferences on a property grid.
+	/// </summary>
+	public class PDFDisplayPreferences
+	{
+		/// <summary>
+		/// Any value without a case, including Page, falls to "Show Page Only"; these strings must
+		/// match StringToPageMode exactly or a round trip resets to Page.
+		/// </summary>
+		public static string PageModeToString(PDFDocumentPageMode mode)
+		{
+			switch(mode)
+			{
+				case PDFDocumentPageMode.FullScreen: return "Display Document Full Screen";
+				case PDFDocumentPageMode.PageAndBookmarks: return "Show Bookmarks Panel and Page";
+				case PDFDocumentPageMode.PageAndPages: return "Show Pages Panel and Page";
+				case PDFDocumentPageMode.PageAndLayers: return "Show Layers Panel and Page";
+				case PDFDocumentPageMode.PageAndAttachments: return "Show Attachments Panel and Page";
+				default: return "Show Page Only";
+			}
+		}
+
+
+		/// <summary>
+		/// Order here is the order the editor lists the choices in.
+		/// </summary>
+		public static ArrayList AllPageModes()
+		{
+			ArrayList list = new ArrayList();
+			list.Add(PageModeToString(PDFDocumentPageMode.FullScreen));
+			list.Add(PageModeToString(PDFDocumentPageMode.Page));
+			list.Add(PageModeToString(PDFDocumentPageMode.PageAndBookmarks));
+			list.Add(PageModeToString(PDFDocumentPageMode.PageAndLayers));
+			list.Add(PageModeToString(PDFDocumentPageMode.PageAndPages));
+			list.Add(PageModeToString(PDFDocumentPageMode.PageAndAttachments));
+			return list;
+		}
+
+
+		/// <summary>
+		/// Display strings must stay identical to the cases in StringToPageLayout, misspelling
+		/// included, or the round trip falls back to SinglePage.
+		/// </summary>
+		public static string PageLayoutToString(PDFDocumentPageLayout layout)
+		{
+			switch(layout)
+			{
+				case PDFDocumentPageLayout.TwoUpContinuousFacing: return "Two-Up Continuous (Facing)";
+				case PDFDocumentPageLayout.TwoUpContinuousCover: return "Two-Up Continuous (Cover Page)";
+				case PDFDocumentPageLayout.TwoUpFacing: return "Two-Up (Facing)";
+				case PDFDocumentPageLayout.TwoUpCover: return "Two-Up (Cover Page)";
+				case PDFDocumentPageLayout.SinglePageContinuous: return "Single Page Continious";
+				default: return "Single Page";
+			}
+		}
+
+
+		public static ArrayList AllPageLayouts()
+		{
+			ArrayList list = new ArrayList();
+			list.Add(PageLayoutToString(PDFDocumentPageLayout.SinglePage));
+			list.Add(PageLayoutToString(PDFDocumentPageLayout.SinglePageContinuous));
+			list.Add(PageLayoutToString(PDFDocumentPageLayout.TwoUpContinuousFacing));
+			list.Add(PageLayoutToString(PDFDocumentPageLayout.TwoUpContinuousCover));
+			list.Add(PageLayoutToString(PDFDocumentPageLayout.TwoUpFacing));
+			list.Add(PageLayoutToString(PDFDocumentPageLayout.TwoUpCover));
+			return list;
+		}
+
+
+		/// <summary>
+		/// Unknown or null text maps to Page rather than failing.
+		/// </summary>
+		public static PDFDocumentPageMode StringToPageMode(string value)
+		{
+			switch(value)
+			{
+				case "Display Document Full Screen": return PDFDocumentPageMode.FullScreen;
+				case "Show Page Only": return PDFDocumentPageMode.Page;
+				case "Show Bookmarks Panel and Page": return PDFDocumentPageMode.PageAndBookmarks;
+				case "Show Pages Panel and Page": return PDFDocumentPageMode.PageAndPages;
+				case "Show Layers Panel and Page": return PDFDocumentPageMode.PageAndLayers;
+				case "Show Attachments Panel and Page": return PDFDocumentPageMode.PageAndAttachments;
+				default: return PDFDocumentPageMode.Page;
+			}
+		}
+
+	
+		/// <summary>
+		/// Unknown or null text maps to SinglePage rather than failing.
+		/// </summary>
+		public static PDFDocumentPageLayout StringToPageLayout(string value)
+		{
+			switch(value)
+			{
+				case "Two-Up Continuous (Facing)": return PDFDocumentPageLayout.TwoUpContinuousFacing;
+				case "Two-Up Continuous (Cover Page)": return PDFDocumentPageLayout.TwoUpContinuousCover;
+				case "Two-Up (Facing)": return PDFDocumentPageLayout.TwoUpFacing;
+				case "Two-Up (Cover Page)": return PDFDocumentPageLayout.TwoUpCover;
+				case "Single Page Continious": return PDFDocumentPageLayout.SinglePageContinuous;
+				case "Single Page": return PDFDocumentPageLayout.SinglePage;
+				default: return PDFDocumentPageLayout.SinglePage;
+			}
+		}
+
+
+		/// <summary>
+		/// Bit set: 0x003F holds the layout, 0x0FC0 the page mode, and the PdfWriter viewer flags
+		/// sit above those.
+		/// </summary>
+		private int prefs;
+
+
+		public int Preferences
+		{
+			get{ return prefs;}
+		}
+
+		
+		public bool HideMenuBar
+		{
+			get 
+			{ 
+				bool ret = (prefs& (PdfWriter.HideMenubar)) != 0;
+				return ret;
+			}
+			set 
+			{ 
+				if(value)
+				{
+					prefs |= PdfWriter.HideMenubar;
+				}
+				else
+				{
+					prefs &= ~(PdfWriter.HideMenubar);
+				}
+			}
+		}
+
+
+		public bool HideToolBar
+		{
+			get 
+			{ 
+				bool ret = (prefs& PdfWriter.HideToolbar) != 0;
+				return ret;
+			}
+			set 
+			{
+				if(value)
+				{
+					prefs |= PdfWriter.HideToolbar;
+				}
+				else
+				{
+					prefs &= ~(PdfWriter.HideToolbar);
+				}
+			}
+		}
+
+
+		public bool HideWindowControls
+		{
+			get 
+			{ 
+				bool ret = (prefs&PdfWriter.HideWindowUI) != 0;
+				return ret;
+			}
+			set 
+			{
+				if(value)
+				{
+					prefs |= PdfWriter.HideWindowUI;
+				}
+				else
+				{
+					prefs &= ~(PdfWriter.HideWindowUI);
+				}
+			}
+		}
+
+
+		public bool DisplayDocumentTitle
+		{
+			get 
+			{ 
+				bool ret = (prefs&PdfWriter.DisplayDocTitle) != 0;
+				return ret;
+			}
+			set 
+			{
+				if(value)
+				{
+					prefs |= PdfWriter.DisplayDocTitle;
+				}
+				else
+				{
+					prefs &= ~(PdfWriter.DisplayDocTitle);
+				}
+			}
+		}
+
+
+		public bool CenterWindow
+		{
+			get 
+			{ 
+				bool ret = (prefs&PdfWriter.CenterWindow) != 0;
+				return ret;
+			}
+			set 
+			{
+				if(value)
+				{
+					prefs |= PdfWriter.CenterWindow;
+				}
+				else
+				{
+					prefs &= ~(PdfWriter.CenterWindow);
+				}
+			}
+		}
+
+
+		public bool FitWindow
+		{
+			get 
+			{ 
+				bool ret = (prefs&PdfWriter.FitWindow) != 0;
+				return ret;
+			}
+			set 
+			{
+				if(value)
+				{
+					prefs |= PdfWriter.FitWindow;
+				}
+				else
+				{
+					prefs &= ~(PdfWriter.FitWindow);
+				}
+			}
+		}
+
+
+		public PDFDocumentPageLayout PageLayout
+		{
+			get 
+			{
+				// Bits are tested lowest first, so if several layout bits are set the lowest wins;
+				// with none set the result is SinglePage.
+				if((prefs&0x0001) != 0)
+				{
+					return PDFDocumentPageLayout.SinglePage;
+				}
+				else if((prefs&0x0002) != 0)
+				{
+					return PDFDocumentPageLayout.SinglePageContinuous;
+				}
+				else if((prefs&0x0004) != 0)
+				{
+					return PDFDocumentPageLayout.TwoUpContinuousFacing;
+				}
+				else if((prefs&0x0008) != 0)
+				{
+					return PDFDocumentPageLayout.TwoUpContinuousCover;
+				}
+				else if((prefs&0x0010) != 0)
+				{
+					return PDFDocumentPageLayout.TwoUpFacing;
+				}
+				else if((prefs&0x0020) != 0)
+				{
+					return PDFDocumentPageLayout.TwoUpCover;
+				}
+				return PDFDocumentPageLayout.SinglePage;
+			}
+			set 
+			{
+				// Clears all six layout bits first so exactly one is set afterwards; e.g.
+				// TwoUpFacing turns 0x0041 into 0x0050.
+				prefs &= ~0x003F;
+				if(value == PDFDocumentPageLayout.SinglePage)
+				{
+					prefs |= 0x0001;
+				}
+				if(value == PDFDocumentPageLayout.SinglePageContinuous)
+				{
+					prefs |= 0x0002;
+				}
+				if(value == PDFDocumentPageLayout.TwoUpContinuousFacing)
+				{
+					prefs |= 0x0004;
+				}
+				if(value == PDFDocumentPageLayout.TwoUpContinuousCover)
+				{
+					prefs |= 0x0008;
+				}
+				if(value == PDFDocumentPageLayout.TwoUpFacing)
+				{
+					prefs |= 0x0010;
+				}
+				if(value == PDFDocumentPageLayout.TwoUpCover)
+				{
+					prefs |= 0x0020;
+				}
+			}
+		}
+        
+
+		public PDFDocumentPageMode PageMode
+		{
+			get 
+			{
+				// FullScreen (0x0200) is tested before the others, so it wins over any other mode
+				// bit left set.
+				if((prefs & 0x0200) != 0)
+				{
+					return PDFDocumentPageMode.FullScreen;
+				}
+				else if((prefs & 0x0040) != 0)
+				{
+					return PDFDocumentPageMode.Page;
+				}
+				else if((prefs & 0x0080) != 0)
+				{
+					return PDFDocumentPageMode.PageAndBookmarks;
+				}
+				else if((prefs & 0x0400) != 0)
+				{
+					return PDFDocumentPageMode.PageAndLayers;
+				}
+				else if((prefs & 0x0100) != 0)
+				{
+					return PDFDocumentPageMode.PageAndPages;
+				}
+				else if((prefs & 0x0800) != 0)
+				{
+					return PDFDocumentPageMode.PageAndAttachments;
+				}
+				return PDFDocumentPageMode.Page;
+			}
+			set 
+			{
+				// 0xFC0 covers bits 0x0040 through 0x0800, the six mode bits, leaving layout and
+				// viewer flags untouched.
+				prefs &= ~0xFC0;
+				switch(value)
+				{
+					case PDFDocumentPageMode.FullScreen: prefs |= 0x0200; break;
+					case PDFDocumentPageMode.Page: prefs |= 0x0040; break;
+					case PDFDocumentPageMode.PageAndBookmarks: prefs |= 0x0080; break;
+					case PDFDocumentPageMode.PageAndLayers: prefs |= 0x0400; break;
+					case PDFDocumentPageMode.PageAndPages: prefs |= 0x0100; break;
+					case PDFDocumentPageMode.PageAndAttachments: prefs |= 0x0800; break;
+				}
+			}
+		}
+
+
+		public PDFDisplayPreferences(int flags)
+		{
+			prefs = flags;
+		}
+
+
+		/// <summary>
+		/// A missing key reads as false; a key present with a non-boolean value makes GetAsBoolean
+		/// return null and BooleanValue throw.
+		/// </summary>
+		private bool GetBoolean(PdfDictionary dict, PdfName name)
+		{
+			if(dict.Contains(name))
+			{
+				PdfBoolean b = dict.GetAsBoolean(name);
+				return b.BooleanValue;
+			}
+			return false;
+		}
+
+
+		/// <summary>
+		/// Builds the flags from the catalog's ViewerPreferences dictionary plus its PageMode and
+		/// PageLayout names; absent entries leave their bits clear.
+		/// </summary>
+		public PDFDisplayPreferences(PdfDictionary Catalog)
+		{
+			prefs = 0;
+			PdfDictionary vp = Catalog.Get(PdfName.VIEWERPREFERENCES) as PdfDictionary;
+			if(vp != null)
+			{
+				if(GetBoolean(vp, PdfName.HIDEMENUBAR))
+				{
+					prefs |= PdfWriter.HideMenubar;
+				}
+				if(GetBoolean(vp, PdfName.HIDETOOLBAR))
+				{
+					prefs |= PdfWriter.HideToolbar;
+				}
+				if(GetBoolean(vp, PdfName.HIDEWINDOWUI))
+				{
+					prefs |= PdfWriter.HideWindowUI;
+				}
+				if(GetBoolean(vp, PdfName.FITWINDOW))
+				{
+					prefs |= PdfWriter.FitWindow;
+				}
+				if(GetBoolean(vp, PdfName.DISPLAYDOCTITLE))
+				{
+					prefs |= PdfWriter.DisplayDocTitle;
+				}
+				if(GetBoolean(vp, PdfName.CENTERWINDOW))
+				{
+					prefs |= PdfWriter.CenterWindow;
+				}
+			}
+			if(Catalog.Contains(PdfName.PAGEMODE))
+			{
+				// A PageMode that is not a name becomes null and matches no branch, leaving the
+				// mode bits at zero.
+				PdfName nameD = Catalog.Get(PdfName.PAGEMODE) as PdfName;
+				if(nameD == PdfName.USENONE)
+				{
+					prefs |= PdfWriter.PageModeUseNone;
+				}
+				if(nameD == PdfName.USEOUTLINES)
+				{
+					prefs |= PdfWriter.PageModeUseOutlines;
+				}
+				if(nameD == PdfName.USEOC)
+				{
+					prefs |= PdfWriter.PageModeUseOC;
+				}
+				if(nameD == PdfName.USEATTACHMENTS)
+				{
+					prefs |= PdfWriter.PageModeUseAttachments;
+				}
+				if(nameD == PdfName.USETHUMBS)
+				{
+					prefs |= PdfWriter.PageModeUseThumbs;
+				}
+				if(nameD == PdfName.FULLSCREEN)
+				{
+					prefs |= PdfWriter.PageModeFullScreen;
+				}
+			}
+			if(Catalog.Contains(PdfName.PAGELAYOUT))
+			{
+				PdfName nameL = Catalog.Get(PdfName.PAGELAYOUT) as PdfName;
+				if(nameL == PdfName.SINGLEPAGE)
+				{
+					prefs |= PdfWriter.PageLayoutSinglePage;
+				}
+				if(nameL == PdfName.ONECOLUMN)
+				{
+					prefs |= PdfWriter.PageLayoutOneColumn;
+				}
+				if(nameL == PdfName.TWOCOLUMNLEFT)
+				{
+					prefs |= PdfWriter.PageLayoutTwoColumnLeft;
+				}
+				if(nameL == PdfName.TWOCOLUMNRIGHT)
+				{
+					prefs |= PdfWriter.PageLayoutTwoColumnRight;
+				}
+				if(nameL == PdfName.TWOPAGELEFT)
+				{
+					prefs |= PdfWriter.PageLayoutTwoPageLeft;
+				}
+				if(nameL == PdfName.TWOPAGERIGHT)
+				{
+					prefs |= PdfWriter.PageLayoutTwoPageRight;
+				}
+			}
+		}
+
+
+		public PDFDisplayPreferences()
+		{
+			prefs = 0;
+		}
+
+
+		/// <summary>
+		/// Only the int is copied, so the copy edits independently of this instance.
+		/// </summary>
+		public PDFDisplayPreferences Copy()
+		{
+			PDFDisplayPreferences ret = new PDFDisplayPreferences();
+			ret.prefs = prefs;
+			return ret;
+		}
+
+	} 
+}
