@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Text.RegularExpressions;
+using System.util;
 using System.Windows.Forms;
 
 using iTextSharp.text;
@@ -699,13 +700,13 @@ namespace PDFMetadataEditor
         /// example, a child of a top-level entry is shown with one leading tab. An entry without a
         /// Title is not listed, but its Kids are still walked.
         /// </summary>
-        void OutputBookmark(ListBox.ObjectCollection Items, int level, ArrayList name)
+        void OutputBookmark(ListBox.ObjectCollection Items, int level, IList<INullValueDictionary<string, object>> name)
         {
             if (name == null)
             {
                 return;
             }
-            foreach (Hashtable entry in name)
+            foreach (INullValueDictionary<string, object> entry in name)
             {
                 StringBuilder s = new StringBuilder(new String('\t', level));
                 if (entry["Title"] != null)
@@ -719,7 +720,7 @@ namespace PDFMetadataEditor
                 }
                 if (entry["Kids"] != null)
                 {
-                    OutputBookmark(Items, level + 1, (ArrayList)entry["Kids"]);
+                    OutputBookmark(Items, level + 1, (IList<INullValueDictionary<string, object>>)entry["Kids"]);
                 }
             }
         }
@@ -1032,7 +1033,7 @@ namespace PDFMetadataEditor
                         {
                             // Bookmarks are written as ISO-8859-1 XML; the open FileStream is
                             // closed before the file is opened in the shell.
-                            SimpleBookmark.ExportToXML(d.props.bookmarks, stream, "ISO-8859-1", false);
+                            SimpleBookmark.ExportToXml(d.props.bookmarks, stream, "ISO-8859-1", false);
                         }
                         System.Diagnostics.Process.Start(dlg.FileName);
                     }

@@ -393,88 +393,88 @@ namespace PDFMetadataEditor
 		public PDFDisplayPreferences(PdfDictionary Catalog)
 		{
 			prefs = 0;
-			PdfDictionary vp = Catalog.Get(PdfName.VIEWERPREFERENCES) as PdfDictionary;
+			PdfDictionary vp = Catalog.Get(PdfName.Viewerpreferences) as PdfDictionary;
 			if(vp != null)
 			{
-				if(GetBoolean(vp, PdfName.HIDEMENUBAR))
+				if(GetBoolean(vp, PdfName.Hidemenubar))
 				{
 					prefs |= PdfWriter.HideMenubar;
 				}
-				if(GetBoolean(vp, PdfName.HIDETOOLBAR))
+				if(GetBoolean(vp, PdfName.Hidetoolbar))
 				{
 					prefs |= PdfWriter.HideToolbar;
 				}
-				if(GetBoolean(vp, PdfName.HIDEWINDOWUI))
+				if(GetBoolean(vp, PdfName.Hidewindowui))
 				{
 					prefs |= PdfWriter.HideWindowUI;
 				}
-				if(GetBoolean(vp, PdfName.FITWINDOW))
+				if(GetBoolean(vp, PdfName.Fitwindow))
 				{
 					prefs |= PdfWriter.FitWindow;
 				}
-				if(GetBoolean(vp, PdfName.DISPLAYDOCTITLE))
+				if(GetBoolean(vp, PdfName.Displaydoctitle))
 				{
 					prefs |= PdfWriter.DisplayDocTitle;
 				}
-				if(GetBoolean(vp, PdfName.CENTERWINDOW))
+				if(GetBoolean(vp, PdfName.Centerwindow))
 				{
 					prefs |= PdfWriter.CenterWindow;
 				}
 			}
-			if(Catalog.Contains(PdfName.PAGEMODE))
+			if(Catalog.Contains(PdfName.Pagemode))
 			{
 				// A PageMode that is not a name becomes null and matches no branch, leaving the
 				// mode bits at zero.
-				PdfName nameD = Catalog.Get(PdfName.PAGEMODE) as PdfName;
-				if(nameD == PdfName.USENONE)
+				PdfName nameD = Catalog.Get(PdfName.Pagemode) as PdfName;
+				if(nameD == PdfName.Usenone)
 				{
 					prefs |= PdfWriter.PageModeUseNone;
 				}
-				if(nameD == PdfName.USEOUTLINES)
+				if(nameD == PdfName.Useoutlines)
 				{
 					prefs |= PdfWriter.PageModeUseOutlines;
 				}
-				if(nameD == PdfName.USEOC)
+				if(nameD == PdfName.Useoc)
 				{
 					prefs |= PdfWriter.PageModeUseOC;
 				}
-				if(nameD == PdfName.USEATTACHMENTS)
+				if(nameD == PdfName.Useattachments)
 				{
 					prefs |= PdfWriter.PageModeUseAttachments;
 				}
-				if(nameD == PdfName.USETHUMBS)
+				if(nameD == PdfName.Usethumbs)
 				{
 					prefs |= PdfWriter.PageModeUseThumbs;
 				}
-				if(nameD == PdfName.FULLSCREEN)
+				if(nameD == PdfName.Fullscreen)
 				{
 					prefs |= PdfWriter.PageModeFullScreen;
 				}
 			}
-			if(Catalog.Contains(PdfName.PAGELAYOUT))
+			if(Catalog.Contains(PdfName.Pagelayout))
 			{
-				PdfName nameL = Catalog.Get(PdfName.PAGELAYOUT) as PdfName;
-				if(nameL == PdfName.SINGLEPAGE)
+				PdfName nameL = Catalog.Get(PdfName.Pagelayout) as PdfName;
+				if(nameL == PdfName.Singlepage)
 				{
 					prefs |= PdfWriter.PageLayoutSinglePage;
 				}
-				if(nameL == PdfName.ONECOLUMN)
+				if(nameL == PdfName.Onecolumn)
 				{
 					prefs |= PdfWriter.PageLayoutOneColumn;
 				}
-				if(nameL == PdfName.TWOCOLUMNLEFT)
+				if(nameL == PdfName.Twocolumnleft)
 				{
 					prefs |= PdfWriter.PageLayoutTwoColumnLeft;
 				}
-				if(nameL == PdfName.TWOCOLUMNRIGHT)
+				if(nameL == PdfName.Twocolumnright)
 				{
 					prefs |= PdfWriter.PageLayoutTwoColumnRight;
 				}
-				if(nameL == PdfName.TWOPAGELEFT)
+				if(nameL == PdfName.Twopageleft)
 				{
 					prefs |= PdfWriter.PageLayoutTwoPageLeft;
 				}
-				if(nameL == PdfName.TWOPAGERIGHT)
+				if(nameL == PdfName.Twopageright)
 				{
 					prefs |= PdfWriter.PageLayoutTwoPageRight;
 				}
