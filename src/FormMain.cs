@@ -255,16 +255,17 @@ namespace PDFMetadataEditor
 
         /// <summary>
         /// Runs on a thread-pool thread queued by LoadFiles. It expects status to be a string
-        /// array; a null would make files.Length throw. An empty array returns before Begin is
-        /// called, so the progress window never gets its range.
+        /// array; a null would make files.Length throw. An empty array ends the progress window
+        /// before Begin is called.
         /// </summary>
         void DoLoadFiles(object status)
         {
             string[] files = status as string[];
-            // With no files there is nothing to load, and the progress window opened by LoadFiles
-            // is not ended here.
+            // With no files there is nothing to load; the progress window opened by LoadFiles is
+            // ended so that the main window comes back.
             if (files.Length < 1)
             {
+                EndProgress();
                 return;
             }
 
@@ -290,13 +291,10 @@ namespace PDFMetadataEditor
                 // notice an abort between files.
                 Thread.Sleep(50);
             }
+            // EndProgress raises OnCompleteEvent, which reports the errors on the UI thread.
             if (HasProgress)
             {
                 EndProgress();
-            }
-            if (errors.Count > 0)
-            {
-                ReportErrors();
             }
         }
         /// <summary>

@@ -248,6 +248,7 @@ namespace PDFMetadataEditor.Tests
         public string MakeFile(string name, string text)
         {
             string path = Path.Combine(Dir, name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             System.IO.File.WriteAllText(path, text);
             return path;
         }

@@ -47,5 +47,32 @@ namespace PDFMetadataEditor.Tests
                 Assert.Equal("1 file(s) loaded, 1 file(s) selected", s.Status);
             });
         }
+
+        [Fact]
+        public void LoadFolderReportsBadFilesOnceAndListsGoodOnes()
+        {
+            Session.Run(s =>
+            {
+                s.MakePdf("docs/good.pdf", "Good", "Gil");
+                s.MakeFile("docs/sub/broken.pdf", "not a pdf");
+                s.Answers.Enqueue(Session.Folder(Path.Combine(s.Dir, "docs")));
+                s.Press("toolStripButtonLoadFolders");
+                Assert.Equal("Good", s.Documents.Single().Title);
+                Assert.Single(s.Dialogs.Skip(2));
+                Assert.Contains("broken.pdf", s.Dialogs.Last());
+            });
+        }
+
+        [Fact]
+        public void LoadEmptyFolderReturnsToMainWindow()
+        {
+            Session.Run(s =>
+            {
+                Directory.CreateDirectory(Path.Combine(s.Dir, "empty"));
+                s.Answers.Enqueue(Session.Folder(Path.Combine(s.Dir, "empty")));
+                s.Press("loadAllPDFFilesFromFolderToolStripMenuItem");
+                Assert.Equal("0 file(s) loaded, 0 file(s) selected", s.Status);
+            });
+        }
     }
 }
