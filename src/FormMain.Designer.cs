@@ -594,7 +594,6 @@ namespace PDFMetadataEditor
             this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
             this.helpToolStripMenuItem1.Size = new System.Drawing.Size(397, 46);
             this.helpToolStripMenuItem1.Text = "User Manual...";
-            this.helpToolStripMenuItem1.Visible = false;
             this.helpToolStripMenuItem1.Click += new System.EventHandler(this.helpToolStripMenuItem1_Click);
             // 
             // checkForUpdatesToolStripMenuItem

@@ -123,7 +123,8 @@ namespace PDFMetadataEditor
 
         void SelectAllRecords()
         {
-            dataGridView1.SelectAll();
+            // Mono's SelectAll selects cells, not rows, in RowHeaderSelect mode.
+            foreach (DataGridViewRow row in dataGridView1.Rows) { row.Selected = true; }
             UpdateStatusLine();
         }
 
@@ -349,8 +350,10 @@ namespace PDFMetadataEditor
                         // dataGridView1. Adding to the BindingSource from the worker would raise
                         // grid events off the UI thread. Exceptions thrown by the
                         // DocumentDescription constructor come back through Invoke to this thread,
-                        // so the catch clauses below still sort them by type.
-                        Invoke(new FormMain.UpdateDataGridDelegate(UpdateGrid), new object[] { f });
+                        // wrapped by Mono and unwrapped here, so the catch clauses below still
+                        // sort them by type.
+                        try { Invoke(new FormMain.UpdateDataGridDelegate(UpdateGrid), new object[] { f }); }
+                        catch (System.Reflection.TargetInvocationException ex) { throw ex.InnerException; }
                     }
                 }
                 catch(BadPasswordException)
@@ -409,6 +412,9 @@ namespace PDFMetadataEditor
         {
             documents.DataSource = typeof(DocumentDescription);
             dataGridView1.DataSource = documents;
+            // Mono's grid raises no RowsAdded or RowsRemoved for bound rows, so the list itself
+            // keeps the status line and enabled states current.
+            documents.ListChanged += delegate { UpdateStatusLine(); };
             SetSensitive();
             //
             // Handle trial version reminder
@@ -999,7 +1005,7 @@ namespace PDFMetadataEditor
                 {
                     DocumentDescription d = dataGridView1.Rows[e.RowIndex].DataBoundItem as DocumentDescription;
                     path = d.props.Path;
-                    System.Diagnostics.Process.Start(path);
+                    Program.OpenWithApplication(path);
                 }
                 catch
                 {
@@ -1033,7 +1039,7 @@ namespace PDFMetadataEditor
                             // closed before the file is opened in the shell.
                             SimpleBookmark.ExportToXml(d.props.bookmarks, stream, "ISO-8859-1", false);
                         }
-                        System.Diagnostics.Process.Start(dlg.FileName);
+                        Program.OpenWithApplication(dlg.FileName);
                     }
                     catch
                     {
@@ -1070,7 +1076,7 @@ namespace PDFMetadataEditor
             string path = Directory.GetCurrentDirectory() + "\\PDFMetadataEditorGuide.pdf";
             try
             {
-                System.Diagnostics.Process.Start(path);
+                Program.OpenWithApplication(path);
             }
             catch
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
@@ -14,7 +15,33 @@ namespace PDFMetadataEditor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FormMain());
+            FormMain form = new FormMain();
+            try
+            {
+                Application.Run(form);
+            }
+            catch (ObjectDisposedException) when (form.IsDisposed)
+            {
+                // FormMain_Load ends an expired trial with Application.Exit, which disposes the
+                // form while Mono is still showing it: the program closes all the same.
+            }
+        }
+
+        /// <summary>
+        /// Opens a file with the application the desktop associates with it. Mono's shell execute
+        /// does not hand documents on to xdg-open, so on Unix it is called directly, with the
+        /// program's backslashes made slashes.
+        /// </summary>
+        public static void OpenWithApplication(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + path.Replace('\\', '/') + "\"") { UseShellExecute = false });
+            }
+            else
+            {
+                Process.Start(path);
+            }
         }
 
         /// <summary>

@@ -27,12 +27,43 @@ namespace PDFMetadataEditor.Tests
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "pme-" + Guid.NewGuid().ToString("N"));
         public bool BodyRan;
 
+        static readonly string OpenedLog = Path.Combine(Path.GetTempPath(), "pme-opened-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>
+        /// Puts a recording xdg-open first on PATH, so that what the program opens "with its
+        /// application" is logged rather than opened.
+        /// </summary>
+        static Session()
+        {
+            Directory.CreateDirectory(OpenedLog + ".bin");
+            string opener = Path.Combine(OpenedLog + ".bin", "xdg-open");
+            System.IO.File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" >> '" + OpenedLog + "'\n");
+            Environment.SetEnvironmentVariable("PATH", OpenedLog + ".bin:" + Environment.GetEnvironmentVariable("PATH"));
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("chmod", "+x " + opener) { UseShellExecute = false }).WaitForExit();
+        }
+
+        /// <summary>
+        /// The files handed to xdg-open so far.
+        /// </summary>
+        public static string[] Opened
+        {
+            get
+            {
+                Thread.Sleep(500);
+                return System.IO.File.Exists(OpenedLog) ? System.IO.File.ReadAllLines(OpenedLog) : new string[0];
+            }
+        }
+
         public Session()
         {
             Directory.CreateDirectory(Dir);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "config"));
         }
 
+        /// <summary>
+        /// Starts FormMain as Program.Main does, on a UI thread of its own; once the main window
+        /// has shown, body runs on that thread and the window is closed after it.
+        /// </summary>
         public static Session Run(Action<Session> body, Action<Session> before = null)
         {
             Session s = new Session();
@@ -50,7 +81,7 @@ namespace PDFMetadataEditor.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (f is FormMain || f is MWA.Progress.ProgressWindow || !f.Visible || !seen.Add(f))
+                        if (f.InvokeRequired || f is FormMain || f is MWA.Progress.ProgressWindow || !f.Visible || !seen.Add(f))
                         {
                             continue;
                         }
@@ -60,17 +91,21 @@ namespace PDFMetadataEditor.Tests
                     }
                 };
                 timer.Start();
+                s.Form = new FormMain();
+                s.Form.Shown += delegate
+                {
+                    s.BodyRan = true;
+                    try { body(s); }
+                    catch (Exception ex) { error = ex; }
+                    finally { if (!s.Form.IsDisposed) s.Form.Close(); }
+                };
                 try
                 {
-                    s.Form = new FormMain();
-                    s.Form.Shown += delegate
-                    {
-                        s.BodyRan = true;
-                        try { body(s); }
-                        catch (Exception ex) { error = ex; }
-                        finally { s.Form.Close(); }
-                    };
                     Application.Run(s.Form);
+                }
+                catch (ObjectDisposedException) when (s.Form.IsDisposed)
+                {
+                    // As in Program.Main: an ended trial disposes the form while it is shown.
                 }
                 catch (Exception ex)
                 {
@@ -94,6 +129,11 @@ namespace PDFMetadataEditor.Tests
         public static string Describe(Control c)
         {
             List<string> texts = new List<string> { c.Text };
+            FieldInfo message = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (message != null)
+            {
+                texts.Add((string)message.GetValue(c));
+            }
             ListBox list = c as ListBox;
             if (list != null)
             {
@@ -128,17 +168,25 @@ namespace PDFMetadataEditor.Tests
         {
             return f =>
             {
-                Find<ComboBox>(f, c => true).Text = name;
+                object dialog = Owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = name;
                 Click(button)(f);
             };
+        }
+
+        /// <summary>
+        /// The common dialog (file or folder) that a dialog form belongs to.
+        /// </summary>
+        static object Owner(Form f)
+        {
+            return f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
         public static Action<Form> Folder(string path)
         {
             return f =>
             {
-                object owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((FolderBrowserDialog)owner).SelectedPath = path;
+                ((FolderBrowserDialog)Owner(f)).SelectedPath = path;
                 Click("OK")(f);
             };
         }
@@ -210,9 +258,9 @@ namespace PDFMetadataEditor.Tests
         /// <summary>
         /// Writes a one-page PDF with the given title and author; with extras, bookmarks two
         /// levels deep, a named destination, two form fields, page mode UseOutlines and layout
-        /// TwoColumnLeft.
+        /// TwoColumnLeft; with a password, encrypted with it.
         /// </summary>
-        public string MakePdf(string name, string title, string author, bool extras = false)
+        public string MakePdf(string name, string title, string author, bool extras = false, string password = null)
         {
             string path = Path.Combine(Dir, name);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -220,6 +268,10 @@ namespace PDFMetadataEditor.Tests
             {
                 Document doc = new Document();
                 PdfWriter writer = PdfWriter.GetInstance(doc, stream);
+                if (password != null)
+                {
+                    writer.SetEncryption(true, password, password, PdfWriter.AllowPrinting);
+                }
                 if (extras)
                 {
                     writer.ViewerPreferences = PdfWriter.PageModeUseOutlines | PdfWriter.PageLayoutTwoColumnLeft | PdfWriter.HideToolbar;

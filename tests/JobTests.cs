@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -73,6 +74,275 @@ namespace PDFMetadataEditor.Tests
                 s.Press("loadAllPDFFilesFromFolderToolStripMenuItem");
                 Assert.Equal("0 file(s) loaded, 0 file(s) selected", s.Status);
             });
+        }
+
+        [Fact]
+        public void EndedTrialClosesProgramAfterReminder()
+        {
+            Session s = Session.Run(x => { }, x =>
+            {
+                string store = Path.Combine(x.Dir, "config", "LorsaRix");
+                Directory.CreateDirectory(store);
+                File.WriteAllText(Path.Combine(store, "PDFMetadataEditor-V" + typeof(FormMain).Assembly.GetName().Version.Major + ".trial"),
+                    DateTime.UtcNow.AddDays(-15).ToString("o"));
+            });
+            Assert.False(s.BodyRan);
+            Assert.Contains("ended", s.Dialogs.Single());
+        }
+
+        [Fact]
+        public void SelectFilesReportsProtectedAndMissingFiles()
+        {
+            Session.Run(s =>
+            {
+                string a = s.MakePdf("a.pdf", "A", "Ann");
+                string b = s.MakePdf("b.pdf", "B", "Bob");
+                s.Answers.Enqueue(Session.File("\"" + a + "\" \"" + b + "\"", "Open"));
+                s.Answers.Enqueue(Session.Click("OK"));
+                s.Press("toolStripButtonSelectFiles");
+                Assert.Equal(new[] { "A", "B" }, s.Documents.Select(d => d.Title));
+                s.Load(Path.Combine(s.Dir, "gone.pdf"), s.MakePdf("locked.pdf", "L", "Lee", password: "secret"), a);
+                Assert.Equal(2, s.Documents.Count);
+                Assert.Contains("File does not exists: " + Path.Combine(s.Dir, "gone.pdf"), s.Dialogs.Last());
+                Assert.Contains("Document is password protected: " + Path.Combine(s.Dir, "locked.pdf"), s.Dialogs.Last());
+            });
+        }
+
+        [Fact]
+        public void EditsInGridAndPropertyGridAreSaved()
+        {
+            Session.Run(s =>
+            {
+                string a = s.MakePdf("a.pdf", "Old", "Ann", true);
+                string b = s.MakePdf("b.pdf", "Other", "Bob");
+                s.Load(a, b);
+                s.Grid.Rows[0].Cells["Title"].Value = "New title";
+                DocumentDescription d = s.Documents[0];
+                PropertyDescriptorCollection props = TypeDescriptor.GetProperties(d.props);
+                props["Author"].SetValue(d.props, "");
+                props["PageLayout"].SetValue(d.props, "Single Page Continious");
+                props["HideToolBar"].SetValue(d.props, false);
+                Assert.True(d.Modified);
+                Assert.False(s.Documents[1].Modified);
+                Assert.True(props["Permissions"].Converter.GetProperties(null, d.props.Permissions)["AllowPrinting"].IsReadOnly);
+                DateTime untouched = File.GetLastWriteTimeUtc(b);
+                s.Answers.Enqueue(Session.Click("OK"));
+                s.Press("toolStripButtonSave");
+                Assert.False(d.Modified);
+                Assert.Equal(untouched, File.GetLastWriteTimeUtc(b));
+                DocumentDescription again = new DocumentDescription(a);
+                Assert.Equal(new object[] { "New title", "", "Single Page Continious", false, "Show Bookmarks Panel and Page" },
+                    new object[] { again.Title, again.Author, again.props.PageLayout, again.props.HideToolBar, again.props.PageMode });
+            });
+        }
+
+        [Fact]
+        public void SaveReportsFilesThatCannotBeWritten()
+        {
+            Session.Run(s =>
+            {
+                string a = s.MakePdf("a.pdf", "A", "Ann");
+                s.Load(a);
+                s.Documents[0].Title = "Changed";
+                File.Delete(a);
+                s.Answers.Enqueue(Session.Click("OK"));
+                s.Press("saveChangesToFilesToolStripMenuItem");
+                Assert.Contains("Cannot save " + a, s.Dialogs.Last());
+            });
+        }
+
+        [Fact]
+        public void ExportBookmarksToXml()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "A", "Ann", true));
+                s.Grid.Rows[0].Selected = true;
+                string xml = Path.Combine(s.Dir, "marks.xml");
+                s.Answers.Enqueue(Session.File(xml, "Save"));
+                s.Press("toolStripButtonExportXML");
+                string text = File.ReadAllText(xml);
+                Assert.Contains("Chapter", text);
+                Assert.Contains("Section", text);
+                Assert.Contains(xml, Session.Opened);
+            });
+        }
+
+        [Fact]
+        public void ClearFileList()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "A", "Ann"));
+                s.Press("clearFileListToolStripMenuItem");
+                Assert.Empty(s.Documents);
+                Assert.Equal("0 file(s) loaded, 0 file(s) selected", s.Status);
+                Assert.False(s.Get<ToolStripItem>("toolStripButtonSave").Enabled);
+            });
+        }
+
+        [Fact]
+        public void ExportAndImportMetadataRecords()
+        {
+            Session.Run(s =>
+            {
+                string a = s.MakePdf("a.pdf", "A", "Ann");
+                string b = s.MakePdf("b.pdf", "B", "Bob");
+                s.Load(a, b);
+                s.Documents[0].Title = "Exported";
+                string txt = Path.Combine(s.Dir, "records.txt");
+                s.Answers.Enqueue(Session.File(txt, "Save"));
+                s.Press("exportToTextFilesToolStripMenuItem");
+                Assert.Equal(a + "\tExported\tAnn\t\t", File.ReadAllLines(txt)[0]);
+                File.AppendAllText(txt, "only\ttwo\n" + Path.Combine(s.Dir, "gone.pdf") + "\tT\tA\tS\tK\n");
+                s.Press("clearFileListToolStripMenuItem");
+                s.Answers.Enqueue(Session.File(txt, "Open"));
+                s.Press("importFromTextFileToolStripMenuItem");
+                Assert.Equal(new[] { "Exported", "B" }, s.Documents.Select(d => d.Title));
+                Assert.True(s.Documents.All(d => d.Modified));
+                Assert.Contains("only\ttwo", s.Dialogs.Last());
+                Assert.Contains("gone.pdf", s.Dialogs.Last());
+                s.Answers.Enqueue(Session.Click("OK"));
+                s.Press("toolStripButtonSave");
+                Assert.Equal("Exported", new DocumentDescription(a).Title);
+            });
+        }
+
+        [Fact]
+        public void SetPropertiesForSelectedRecordsOnly()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "A", "Ann"), s.MakePdf("b.pdf", "B", "Bob"), s.MakePdf("c.pdf", "C", "Cid"));
+                s.Grid.ClearSelection();
+                s.Grid.Rows[0].Selected = true;
+                s.Grid.Rows[2].Selected = true;
+                s.Answers.Enqueue(Session.Fill("textBoxAuthor", "Zed"));
+                s.Press("setPropertiesForSelectedRecordsToolStripMenuItem");
+                Assert.Equal(new[] { "Zed", "Bob", "Zed" }, s.Documents.Select(d => d.Author));
+                Assert.Equal(new[] { "A", "B", "C" }, s.Documents.Select(d => d.Title));
+                Assert.False(s.Documents[1].Modified);
+            });
+        }
+
+        [Fact]
+        public void ClearTitleForSelectedRecords()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "A", "Ann"), s.MakePdf("b.pdf", "B", "Bob"));
+                s.Grid.ClearSelection();
+                s.Grid.Rows[1].Selected = true;
+                s.Press("titleToolStripMenuItem");
+                Assert.Equal(new[] { "A", "" }, s.Documents.Select(d => d.Title));
+                Assert.Equal("Bob", s.Documents[1].Author);
+                s.Press("allMetadataPropeToolStripMenuItem");
+                Assert.Equal("", s.Documents[1].Author);
+            });
+        }
+
+        [Fact]
+        public void RestoreOriginalProperties()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "A", "Ann"));
+                DocumentDescription d = s.Documents[0];
+                d.Title = "Changed";
+                d.props.PageMode = "Display Document Full Screen";
+                s.Grid.Rows[0].Selected = true;
+                s.Press("restoreOriginalPropertiesForSelectedRecordsToolStripMenuItem");
+                Assert.Equal("A", d.Title);
+                Assert.Equal("Show Page Only", d.props.PageMode);
+                Assert.False(d.Modified);
+            });
+        }
+
+        [Fact]
+        public void FindAndReplaceInChosenFields()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "Draft one", "Draft Ann"), s.MakePdf("b.pdf", "draft two", "Bob"));
+                s.Grid.Rows[0].Selected = true;
+                s.Answers.Enqueue(Session.Fill("textBoxFind", "Draft", "textBoxReplace", "Final", "checkBoxIgnoreCase", false,
+                    "checkBoxUseRegexp", false, "checkBoxTitle", true, "checkBoxAuthor", false, "checkBoxSubject", false, "checkBoxKeywords", false));
+                s.Press("toolStripButtonReplace");
+                Assert.Equal(new[] { "Final one", "draft two" }, s.Documents.Select(d => d.Title));
+                Assert.Equal("Draft Ann", s.Documents[0].Author);
+                s.Answers.Enqueue(Session.Fill("textBoxFind", "(final|draft) (\\w+)", "textBoxReplace", "$2 $1", "checkBoxIgnoreCase", true, "checkBoxUseRegexp", true));
+                s.Press("findAndReplaceToolStripMenuItem");
+                Assert.Equal(new[] { "one Final", "two draft" }, s.Documents.Select(d => d.Title));
+                s.Answers.Enqueue(Session.Fill("textBoxFind", "(unclosed"));
+                s.Press("findAndReplaceToolStripMenuItem");
+                Assert.Equal(new[] { "one Final", "two draft" }, s.Documents.Select(d => d.Title));
+            });
+        }
+
+        [Fact]
+        public void SelectAllAndUnselectAllFollowStatusAndEnabledStates()
+        {
+            Session.Run(s =>
+            {
+                s.Load(s.MakePdf("a.pdf", "A", "Ann"), s.MakePdf("b.pdf", "B", "Bob"));
+                s.Press("selectAllToolStripMenuItem");
+                Assert.Equal("2 file(s) loaded, 2 file(s) selected", s.Status);
+                Assert.True(s.Get<ToolStripItem>("setPropertiesForSelectedRecordsToolStripMenuItem").Enabled);
+                s.Press("unselectToolStripMenuItem");
+                Assert.Equal("2 file(s) loaded, 0 file(s) selected", s.Status);
+                Assert.False(s.Get<ToolStripItem>("setPropertiesForSelectedRecordsToolStripMenuItem").Enabled);
+                Assert.False(s.Get<ToolStripItem>("toolStripButtonReplace").Enabled);
+            });
+        }
+
+        [Fact]
+        public void AboutThenRegistrationRefusesKey()
+        {
+            Session.Run(s =>
+            {
+                s.Answers.Enqueue(Session.Click("OK"));
+                s.Answers.Enqueue(f =>
+                {
+                    Session.Find<TextBox>(f, t => true).Text = "KEY-1234-5678";
+                    Session.Click("Register")(f);
+                    f.Close();
+                });
+                s.Press("aboutPDFMetadataEditorToolStripMenuItem");
+                Assert.Contains("support@vendor.example", s.Dialogs[1]);
+                Assert.Contains("Registration key", s.Dialogs[2]);
+                Assert.Contains("not valid", s.Dialogs[3]);
+            });
+        }
+
+        [Fact]
+        public void UserManualAndDoubleClickOpenTheirFiles()
+        {
+            Session.Run(s =>
+            {
+                string a = s.MakePdf("a.pdf", "A", "Ann");
+                s.Load(a);
+                Assert.True(s.Get<ToolStripItem>("helpToolStripMenuItem1").Available);
+                s.Press("helpToolStripMenuItem1");
+                s.Call("dataGridView1_CellContentDoubleClick", s.Grid, new DataGridViewCellEventArgs(0, 0));
+                string[] opened = Session.Opened;
+                Assert.Contains(Path.Combine(Directory.GetCurrentDirectory(), "PDFMetadataEditorGuide.pdf"), opened);
+                Assert.Contains(a, opened);
+            });
+        }
+
+        [Fact]
+        public void ExitOffersToSaveModifiedFiles()
+        {
+            Session s = Session.Run(x =>
+            {
+                x.Load(x.MakePdf("a.pdf", "A", "Ann"));
+                x.Documents[0].Author = "Saved on exit";
+                x.Answers.Enqueue(Session.Click("Yes"));
+                x.Answers.Enqueue(Session.Click("OK"));
+                x.Press("exitToolStripMenuItem");
+                Assert.True(x.Form.IsDisposed || !x.Form.Visible);
+            });
+            Assert.Equal("Saved on exit", new DocumentDescription(Path.Combine(s.Dir, "a.pdf")).Author);
         }
     }
 }
