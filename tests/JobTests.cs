@@ -129,6 +129,9 @@ namespace PDFMetadataEditor.Tests
                 s.Answers.Enqueue(Session.Click("OK"));
                 s.Press("toolStripButtonSave");
                 Assert.False(d.Modified);
+                d.Title = "Not saved";
+                d.RestoreOriginal();
+                Assert.Equal("New title", d.Title);
                 Assert.Equal(untouched, File.GetLastWriteTimeUtc(b));
                 DocumentDescription again = new DocumentDescription(a);
                 Assert.Equal(new object[] { "New title", "", "Single Page Continious", false, "Show Bookmarks Panel and Page" },
@@ -222,6 +225,9 @@ namespace PDFMetadataEditor.Tests
                 Assert.Equal(new[] { "Zed", "Bob", "Zed" }, s.Documents.Select(d => d.Author));
                 Assert.Equal(new[] { "A", "B", "C" }, s.Documents.Select(d => d.Title));
                 Assert.False(s.Documents[1].Modified);
+                s.Answers.Enqueue(Session.Fill());
+                s.Press("setPropertiesForSelectedRecordsToolStripMenuItem");
+                Assert.Equal(new[] { "Zed", "Bob", "Zed" }, s.Documents.Select(d => d.Author));
             });
         }
 
