@@ -26,6 +26,10 @@ namespace LorsaRix.Common.Gui
             ClientSize = new Size(460, 40 + 24 * lines.Length + 44);
             for (int i = 0; i < lines.Length; i++)
             {
+                if (lines[i].Length == 0)
+                {
+                    continue; // a blank line leaves room for a control below the one before
+                }
                 Label label = new Label();
                 label.Text = lines[i];
                 label.SetBounds(16, 16 + 24 * i, 428, 22);
