@@ -46,7 +46,7 @@ namespace LorsaRix.Licensing
         /// <summary>
         /// Where the first run of this product code is kept for this user.
         /// </summary>
-        public string TrialFile
+        private string TrialFile
         {
             get
             {
