@@ -804,10 +804,12 @@ namespace PDFMetadataEditor
         {
             if (dataGridView1.SelectedRows.Count > 0)
             {
-                // This d is used without a null check. The cell branch below checks it.
                 DocumentDescription d = dataGridView1.SelectedRows[0].DataBoundItem as DocumentDescription;
-                propertyGridDoc.SelectedObject = d.props;
-                ShowInfoPanels(d);
+                if (d != null)
+                {
+                    propertyGridDoc.SelectedObject = d.props;
+                    ShowInfoPanels(d);
+                }
             }
             else if (dataGridView1.SelectedCells.Count > 0)
             {

@@ -62,7 +62,7 @@ namespace PDFMetadataEditor
 		public string Title
 		{
 			get{ return metadata.Title; }
-			set{ metadata.Title = value; modified = true; }
+			set{ modified |= Title != value; metadata.Title = value; }
 		}
 
 
@@ -70,7 +70,7 @@ namespace PDFMetadataEditor
 		public string Author
 		{
 			get{ return metadata.Author; }
-			set{ metadata.Author = value; modified = true; }
+			set{ modified |= Author != value; metadata.Author = value; }
 		}
 
 
@@ -78,7 +78,7 @@ namespace PDFMetadataEditor
 		public string Subject
 		{
 			get{ return metadata.Subject; }
-			set{ metadata.Subject = value; modified = true; }
+			set{ modified |= Subject != value; metadata.Subject = value; }
 		}
 
 
@@ -86,7 +86,7 @@ namespace PDFMetadataEditor
 		public string Keywords
 		{
 			get{ return metadata.Keywords; }
-			set{ metadata.Keywords = value; modified = true; }
+			set{ modified |= Keywords != value; metadata.Keywords = value; }
 		}
 
 

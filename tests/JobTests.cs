@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PDFMetadataEditor;
 using Xunit;
@@ -176,7 +177,10 @@ namespace PDFMetadataEditor.Tests
         {
             Session.Run(s =>
             {
-                s.Load(s.MakePdf("a.pdf", "A", "Ann"));
+                s.Load(s.MakePdf("a.pdf", "A", "Ann"), s.MakePdf("b.pdf", "B", "Bob"), s.MakePdf("c.pdf", "C", "Cid"));
+                s.Grid.CurrentCell = s.Grid.Rows[2].Cells[1];
+                s.Grid.Rows[0].Selected = true;
+                s.Grid.Rows[1].Selected = true;
                 s.Press("clearFileListToolStripMenuItem");
                 Assert.Empty(s.Documents);
                 Assert.Equal("0 file(s) loaded, 0 file(s) selected", s.Status);
@@ -271,6 +275,9 @@ namespace PDFMetadataEditor.Tests
             {
                 s.Load(s.MakePdf("a.pdf", "Draft one", "Draft Ann"), s.MakePdf("b.pdf", "draft two", "Bob"));
                 s.Grid.Rows[0].Selected = true;
+                s.Answers.Enqueue(Session.Fill("textBoxFind", "zzz", "textBoxReplace", "x", "checkBoxTitle", true, "checkBoxAuthor", true, "checkBoxSubject", true, "checkBoxKeywords", true));
+                s.Press("toolStripButtonReplace");
+                Assert.DoesNotContain(s.Documents, d => d.Modified);
                 s.Answers.Enqueue(Session.Fill("textBoxFind", "Draft", "textBoxReplace", "Final", "checkBoxIgnoreCase", false,
                     "checkBoxUseRegexp", false, "checkBoxTitle", true, "checkBoxAuthor", false, "checkBoxSubject", false, "checkBoxKeywords", false));
                 s.Press("toolStripButtonReplace");
@@ -329,7 +336,7 @@ namespace PDFMetadataEditor.Tests
                 s.Load(a);
                 Assert.True(s.Get<ToolStripItem>("helpToolStripMenuItem1").Available);
                 s.Press("helpToolStripMenuItem1");
-                s.Call("dataGridView1_CellContentDoubleClick", s.Grid, new DataGridViewCellEventArgs(0, 0));
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s.Grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
                 string[] opened = Session.Opened;
                 Assert.Contains(Path.Combine(Directory.GetCurrentDirectory(), "PDFMetadataEditorGuide.pdf"), opened);
                 Assert.Contains(a, opened);
