@@ -393,6 +393,7 @@ namespace PDFMetadataEditor
         void ClearInputFiles()
         {
             documents.Clear();
+            dataGridView1_SelectionChanged(dataGridView1, EventArgs.Empty);
             SetSensitive();
         }
 

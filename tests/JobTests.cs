@@ -177,12 +177,15 @@ namespace PDFMetadataEditor.Tests
         {
             Session.Run(s =>
             {
-                s.Load(s.MakePdf("a.pdf", "A", "Ann"), s.MakePdf("b.pdf", "B", "Bob"), s.MakePdf("c.pdf", "C", "Cid"));
+                s.Load(s.MakePdf("a.pdf", "A", "Ann", true), s.MakePdf("b.pdf", "B", "Bob"), s.MakePdf("c.pdf", "C", "Cid"));
                 s.Grid.CurrentCell = s.Grid.Rows[2].Cells[1];
-                s.Grid.Rows[0].Selected = true;
                 s.Grid.Rows[1].Selected = true;
+                s.Grid.Rows[0].Selected = true;
+                Assert.NotEmpty(s.Get<ListBox>("listBoxBookmarks").Items);
                 s.Press("clearFileListToolStripMenuItem");
                 Assert.Empty(s.Documents);
+                Assert.Null(s.Get<PropertyGrid>("propertyGridDoc").SelectedObject);
+                Assert.Empty(s.Get<ListBox>("listBoxBookmarks").Items);
                 Assert.Equal("0 file(s) loaded, 0 file(s) selected", s.Status);
                 Assert.False(s.Get<ToolStripItem>("toolStripButtonSave").Enabled);
             });
