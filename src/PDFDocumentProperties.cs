@@ -9,8 +9,8 @@ using iTextSharp.text.pdf;
 namespace PDFMetadataEditor
 {
 	/// <summary>
-	/// Everything read from one PDF document. The property grid shows and edits it; every edit
-	/// marks the document modified.
+	/// Everything read from one PDF document. The property grid shows and edits it; an edit
+	/// marks the document modified, of Title, Author, Subject and Keywords only a changed value.
 	/// </summary>
 	public class PDFDocumentProperties
 	{
