@@ -82,7 +82,8 @@ namespace PDFMetadataEditor
         /// A non-regex search is escaped, so the text matches literally. The replacement string is
         /// not escaped, so "$1" or "$$" in it still act as substitution tokens. Every loaded
         /// document is processed, not only the selected rows. Any exception, such as a bad pattern,
-        /// stops the loop silently, and documents processed before the failure keep their changes.
+        /// stops the loop and is shown, and documents processed before the failure keep their
+        /// changes.
         /// </summary>
         void PerformSearchAndReplace(string pattern, string replacement, RegexOptions options, bool useRegexp, bool bTitle, bool bAuthor, bool bSubject, bool bKeywords)
         {
@@ -112,8 +113,9 @@ namespace PDFMetadataEditor
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageUI.ShowError("Search and replace stopped: " + ex.Message);
             }
             finally
             {
@@ -562,14 +564,14 @@ namespace PDFMetadataEditor
             try
             {
                 // The file is written with StreamWriter's default encoding, one delimited line per
-                // loaded document. If a write fails, the writer is never closed.
-                TextWriter writer = new StreamWriter(sdlg.FileName);
-                
-                foreach (DocumentDescription d in documents)
+                // loaded document. If a write fails, the writer is still closed.
+                using (TextWriter writer = new StreamWriter(sdlg.FileName))
                 {
-                    writer.WriteLine(d.GetAsDelimitedString('\t'));
+                    foreach (DocumentDescription d in documents)
+                    {
+                        writer.WriteLine(d.GetAsDelimitedString('\t'));
+                    }
                 }
-                writer.Close();
             }
             catch
             {
@@ -928,8 +930,8 @@ namespace PDFMetadataEditor
 
         /// <summary>
         /// Recursive search with no depth limit. Only files matching "*.pdf" in each folder are
-        /// returned. An inaccessible folder throws from Directory.GetFiles, and that exception is
-        /// not caught here.
+        /// returned. An inaccessible folder throws from Directory.GetFiles; an inaccessible
+        /// subfolder is passed over, so the rest of the tree still loads.
         /// </summary>
         List<string> GetFilesFromFolder(string path, bool includeSubfolders)
         {
@@ -940,8 +942,15 @@ namespace PDFMetadataEditor
                 string[] folders = Directory.GetDirectories(path);
                 foreach (string s in folders)
                 {
-                    List<string> subFilesList = GetFilesFromFolder(s, true);
-                    filesList.AddRange(subFilesList);
+                    try
+                    {
+                        List<string> subFilesList = GetFilesFromFolder(s, true);
+                        filesList.AddRange(subFilesList);
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        // An unreadable subfolder is passed over.
+                    }
                 }
             }
             return filesList;
@@ -1076,7 +1085,7 @@ namespace PDFMetadataEditor
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            string path = Directory.GetCurrentDirectory() + "\\PDFMetadataEditorGuide.pdf";
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PDFMetadataEditorGuide.pdf");
             try
             {
                 Program.OpenWithApplication(path);

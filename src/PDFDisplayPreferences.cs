@@ -372,15 +372,15 @@ namespace PDFMetadataEditor
 
 
 		/// <summary>
-		/// A missing key reads as false; a key present with a non-boolean value makes GetAsBoolean
-		/// return null and BooleanValue throw.
+		/// A missing key, or a key present with a non-boolean value (GetAsBoolean returns null),
+		/// reads as false.
 		/// </summary>
 		private bool GetBoolean(PdfDictionary dict, PdfName name)
 		{
 			if(dict.Contains(name))
 			{
 				PdfBoolean b = dict.GetAsBoolean(name);
-				return b.BooleanValue;
+				return b != null && b.BooleanValue;
 			}
 			return false;
 		}

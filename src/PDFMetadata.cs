@@ -128,7 +128,7 @@ namespace PDFMetadataEditor
 			{
 				string name = string.Copy(prop);
 				string val = (string)table[prop];
-				string valCopy = string.Copy(val);
+				string valCopy = val == null ? null : string.Copy(val);
 				copy.table.Add(name, valCopy);
 			}
 			return copy;

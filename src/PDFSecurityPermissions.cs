@@ -98,8 +98,8 @@ namespace PDFMetadataEditor
 			get 
 			{ 
 				// Some PdfWriter permission constants share bits, so setting or clearing one can
-				// change what another property reports.
-				return (perms & (PdfWriter.AllowPrinting)) != 0;
+				// change what another property reports; printing is allowed only with all its bits.
+				return (perms & (PdfWriter.AllowPrinting)) == PdfWriter.AllowPrinting;
 			}
 			set 
 			{

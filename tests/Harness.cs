@@ -258,9 +258,9 @@ namespace PDFMetadataEditor.Tests
         /// <summary>
         /// Writes a one-page PDF with the given title and author; with extras, bookmarks two
         /// levels deep, a named destination, two form fields, page mode UseOutlines and layout
-        /// TwoColumnLeft; with a password, encrypted with it.
+        /// TwoColumnLeft; with a password, encrypted with it and the permissions ("" opens without one).
         /// </summary>
-        public string MakePdf(string name, string title, string author, bool extras = false, string password = null)
+        public string MakePdf(string name, string title, string author, bool extras = false, string password = null, int permissions = PdfWriter.AllowPrinting)
         {
             string path = Path.Combine(Dir, name);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -270,7 +270,7 @@ namespace PDFMetadataEditor.Tests
                 PdfWriter writer = PdfWriter.GetInstance(doc, stream);
                 if (password != null)
                 {
-                    writer.SetEncryption(true, password, password, PdfWriter.AllowPrinting);
+                    writer.SetEncryption(true, password, password, permissions);
                 }
                 if (extras)
                 {

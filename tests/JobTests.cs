@@ -3,7 +3,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using iTextSharp.text.pdf;
 using PDFMetadataEditor;
 using Xunit;
 
@@ -14,6 +16,9 @@ namespace PDFMetadataEditor.Tests
     /// </summary>
     public class JobTests
     {
+        [DllImport("libc")]
+        static extern int setfsuid(int fsuid);
+
         [Fact]
         public void StartShowsMainWindowAfterTrialReminder()
         {
@@ -35,8 +40,10 @@ namespace PDFMetadataEditor.Tests
             Session.Run(s =>
             {
                 string a = s.MakePdf("a.pdf", "First", "Ann", true);
-                s.Load(a);
-                DocumentDescription d = s.Documents.Single();
+                s.Load(a, s.MakePdf("p.pdf", "P", "Pat", password: "", permissions: PdfWriter.AllowDegradedPrinting));
+                PDFSecurityPermissions p = s.Documents[1].props.Permissions;
+                Assert.Equal(new[] { false, true }, new[] { p.AllowPrinting, p.AllowDegradedPrinting });
+                DocumentDescription d = s.Documents[0];
                 Assert.Equal(new[] { a, "First", "Ann" }, new[] { d.Filename, d.Title, d.Author });
                 s.Grid.Rows[0].Selected = true;
                 Assert.Equal(new[] { "Chapter", "\tSection" }, s.Get<ListBox>("listBoxBookmarks").Items.Cast<string>());
@@ -46,7 +53,7 @@ namespace PDFMetadataEditor.Tests
                 Assert.Equal("Show Bookmarks Panel and Page", d.props.PageMode);
                 Assert.Equal("Two-Up Continuous (Facing)", d.props.PageLayout);
                 Assert.True(d.props.HideToolBar);
-                Assert.Equal("1 file(s) loaded, 1 file(s) selected", s.Status);
+                Assert.Equal("2 file(s) loaded, 1 file(s) selected", s.Status);
             });
         }
 
@@ -57,8 +64,13 @@ namespace PDFMetadataEditor.Tests
             {
                 s.MakePdf("docs/good.pdf", "Good", "Gil");
                 s.MakeFile("docs/sub/broken.pdf", "not a pdf");
+                s.MakePdf("docs/locked/hidden.pdf", "Hidden", "Hal");
+                System.Diagnostics.Process.Start("chmod", "000 " + Path.Combine(s.Dir, "docs", "locked")).WaitForExit();
                 s.Answers.Enqueue(Session.Folder(Path.Combine(s.Dir, "docs")));
-                s.Press("toolStripButtonLoadFolders");
+                // The folders are read on this thread; as nobody, root too finds "locked" unreadable.
+                setfsuid(65534);
+                try { s.Press("toolStripButtonLoadFolders"); }
+                finally { setfsuid(0); }
                 Assert.Equal("Good", s.Documents.Single().Title);
                 Assert.Single(s.Dialogs.Skip(2));
                 Assert.Contains("broken.pdf", s.Dialogs.Last());
@@ -341,7 +353,7 @@ namespace PDFMetadataEditor.Tests
                 s.Press("helpToolStripMenuItem1");
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s.Grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
                 string[] opened = Session.Opened;
-                Assert.Contains(Path.Combine(Directory.GetCurrentDirectory(), "PDFMetadataEditorGuide.pdf"), opened);
+                Assert.Contains(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PDFMetadataEditorGuide.pdf"), opened);
                 Assert.Contains(a, opened);
             });
         }

@@ -34,6 +34,14 @@ namespace PDFMetadataEditor.Tests
         }
 
         [Fact]
+        public void RestoreCopiesAClearedEntry()
+        {
+            PDFMetadata m = new PDFMetadata();
+            m.Title = null;
+            Assert.Equal("", m.Copy().Title);
+        }
+
+        [Fact]
         public void SameFileIsListedOnce()
         {
             Session.Run(s =>
