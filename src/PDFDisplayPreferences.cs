@@ -256,27 +256,27 @@ namespace PDFMetadataEditor
 			{
 				// Bits are tested lowest first, so if several layout bits are set the lowest wins;
 				// with none set the result is SinglePage.
-				if((prefs&0x0001) != 0)
+				if((prefs&PdfWriter.PageLayoutSinglePage) != 0)
 				{
 					return PDFDocumentPageLayout.SinglePage;
 				}
-				else if((prefs&0x0002) != 0)
+				else if((prefs&PdfWriter.PageLayoutOneColumn) != 0)
 				{
 					return PDFDocumentPageLayout.SinglePageContinuous;
 				}
-				else if((prefs&0x0004) != 0)
+				else if((prefs&PdfWriter.PageLayoutTwoColumnLeft) != 0)
 				{
 					return PDFDocumentPageLayout.TwoUpContinuousFacing;
 				}
-				else if((prefs&0x0008) != 0)
+				else if((prefs&PdfWriter.PageLayoutTwoColumnRight) != 0)
 				{
 					return PDFDocumentPageLayout.TwoUpContinuousCover;
 				}
-				else if((prefs&0x0010) != 0)
+				else if((prefs&PdfWriter.PageLayoutTwoPageLeft) != 0)
 				{
 					return PDFDocumentPageLayout.TwoUpFacing;
 				}
-				else if((prefs&0x0020) != 0)
+				else if((prefs&PdfWriter.PageLayoutTwoPageRight) != 0)
 				{
 					return PDFDocumentPageLayout.TwoUpCover;
 				}
@@ -289,27 +289,27 @@ namespace PDFMetadataEditor
 				prefs &= ~0x003F;
 				if(value == PDFDocumentPageLayout.SinglePage)
 				{
-					prefs |= 0x0001;
+					prefs |= PdfWriter.PageLayoutSinglePage;
 				}
 				if(value == PDFDocumentPageLayout.SinglePageContinuous)
 				{
-					prefs |= 0x0002;
+					prefs |= PdfWriter.PageLayoutOneColumn;
 				}
 				if(value == PDFDocumentPageLayout.TwoUpContinuousFacing)
 				{
-					prefs |= 0x0004;
+					prefs |= PdfWriter.PageLayoutTwoColumnLeft;
 				}
 				if(value == PDFDocumentPageLayout.TwoUpContinuousCover)
 				{
-					prefs |= 0x0008;
+					prefs |= PdfWriter.PageLayoutTwoColumnRight;
 				}
 				if(value == PDFDocumentPageLayout.TwoUpFacing)
 				{
-					prefs |= 0x0010;
+					prefs |= PdfWriter.PageLayoutTwoPageLeft;
 				}
 				if(value == PDFDocumentPageLayout.TwoUpCover)
 				{
-					prefs |= 0x0020;
+					prefs |= PdfWriter.PageLayoutTwoPageRight;
 				}
 			}
 		}
@@ -319,29 +319,29 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{
-				// FullScreen (0x0200) is tested before the others, so it wins over any other mode
+				// PageModeFullScreen is tested before the others, so it wins over any other mode
 				// bit left set.
-				if((prefs & 0x0200) != 0)
+				if((prefs & PdfWriter.PageModeFullScreen) != 0)
 				{
 					return PDFDocumentPageMode.FullScreen;
 				}
-				else if((prefs & 0x0040) != 0)
+				else if((prefs & PdfWriter.PageModeUseNone) != 0)
 				{
 					return PDFDocumentPageMode.Page;
 				}
-				else if((prefs & 0x0080) != 0)
+				else if((prefs & PdfWriter.PageModeUseOutlines) != 0)
 				{
 					return PDFDocumentPageMode.PageAndBookmarks;
 				}
-				else if((prefs & 0x0400) != 0)
+				else if((prefs & PdfWriter.PageModeUseOC) != 0)
 				{
 					return PDFDocumentPageMode.PageAndLayers;
 				}
-				else if((prefs & 0x0100) != 0)
+				else if((prefs & PdfWriter.PageModeUseThumbs) != 0)
 				{
 					return PDFDocumentPageMode.PageAndPages;
 				}
-				else if((prefs & 0x0800) != 0)
+				else if((prefs & PdfWriter.PageModeUseAttachments) != 0)
 				{
 					return PDFDocumentPageMode.PageAndAttachments;
 				}
@@ -354,12 +354,12 @@ namespace PDFMetadataEditor
 				prefs &= ~0xFC0;
 				switch(value)
 				{
-					case PDFDocumentPageMode.FullScreen: prefs |= 0x0200; break;
-					case PDFDocumentPageMode.Page: prefs |= 0x0040; break;
-					case PDFDocumentPageMode.PageAndBookmarks: prefs |= 0x0080; break;
-					case PDFDocumentPageMode.PageAndLayers: prefs |= 0x0400; break;
-					case PDFDocumentPageMode.PageAndPages: prefs |= 0x0100; break;
-					case PDFDocumentPageMode.PageAndAttachments: prefs |= 0x0800; break;
+					case PDFDocumentPageMode.FullScreen: prefs |= PdfWriter.PageModeFullScreen; break;
+					case PDFDocumentPageMode.Page: prefs |= PdfWriter.PageModeUseNone; break;
+					case PDFDocumentPageMode.PageAndBookmarks: prefs |= PdfWriter.PageModeUseOutlines; break;
+					case PDFDocumentPageMode.PageAndLayers: prefs |= PdfWriter.PageModeUseOC; break;
+					case PDFDocumentPageMode.PageAndPages: prefs |= PdfWriter.PageModeUseThumbs; break;
+					case PDFDocumentPageMode.PageAndAttachments: prefs |= PdfWriter.PageModeUseAttachments; break;
 				}
 			}
 		}
