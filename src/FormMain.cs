@@ -201,7 +201,7 @@ namespace PDFMetadataEditor
             StartProgress("Saving Documents");
             // The work is queued before the modal ShowDialog call, because ShowDialog blocks this
             // thread until the worker calls EndProgress.
-            ThreadPool.QueueUserWorkItem(new WaitCallback(DoSaveFiles), (object)null);
+            ThreadPool.QueueUserWorkItem(new WaitCallback(DoSaveFiles), null);
             ShowProgressDialog();
         }
         /// <summary>
@@ -309,7 +309,7 @@ namespace PDFMetadataEditor
             dataGridView1.EndEdit();
             errors.Clear();
             StartProgress("Loading Documents");
-            ThreadPool.QueueUserWorkItem(new WaitCallback(DoLoadFiles), (object)Files);
+            ThreadPool.QueueUserWorkItem(new WaitCallback(DoLoadFiles), Files);
             ShowProgressDialog();
         }
 

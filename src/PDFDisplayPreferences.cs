@@ -128,8 +128,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (prefs& (PdfWriter.HideMenubar)) != 0;
-				return ret;
+				return (prefs& (PdfWriter.HideMenubar)) != 0;
 			}
 			set 
 			{ 
@@ -149,8 +148,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (prefs& PdfWriter.HideToolbar) != 0;
-				return ret;
+				return (prefs& PdfWriter.HideToolbar) != 0;
 			}
 			set 
 			{
@@ -170,8 +168,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (prefs&PdfWriter.HideWindowUI) != 0;
-				return ret;
+				return (prefs&PdfWriter.HideWindowUI) != 0;
 			}
 			set 
 			{
@@ -191,8 +188,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (prefs&PdfWriter.DisplayDocTitle) != 0;
-				return ret;
+				return (prefs&PdfWriter.DisplayDocTitle) != 0;
 			}
 			set 
 			{
@@ -212,8 +208,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (prefs&PdfWriter.CenterWindow) != 0;
-				return ret;
+				return (prefs&PdfWriter.CenterWindow) != 0;
 			}
 			set 
 			{
@@ -233,8 +228,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (prefs&PdfWriter.FitWindow) != 0;
-				return ret;
+				return (prefs&PdfWriter.FitWindow) != 0;
 			}
 			set 
 			{

@@ -147,8 +147,7 @@ namespace PDFMetadataEditor
 			{
 				// Clearing this flag in the setter also clears any bit it shares with
 				// AllowPrinting.
-				bool ret = (perms & (PdfWriter.AllowDegradedPrinting)) != 0;
-				return ret;
+				return (perms & (PdfWriter.AllowDegradedPrinting)) != 0;
 			}
 			set 
 			{
@@ -171,8 +170,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (perms & (PdfWriter.AllowAssembly)) != 0;
-				return ret;
+				return (perms & (PdfWriter.AllowAssembly)) != 0;
 			}
 			set 
 			{
@@ -195,8 +193,7 @@ namespace PDFMetadataEditor
 		{
 			get 
 			{ 
-				bool ret = (perms & PdfWriter.AllowScreenReaders) != 0;
-				return ret;
+				return (perms & PdfWriter.AllowScreenReaders) != 0;
 			}
 			set 
 			{
