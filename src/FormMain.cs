@@ -32,7 +32,7 @@ namespace PDFMetadataEditor
         private MWA.Progress.ProgressWindow progress;
         private bool HasProgress { get { return progress != null; } }
 
-        public delegate void UpdateDataGridDelegate(string doc);
+        public delegate void UpdateDataGridDelegate(string path);
 
         bool _trialMode = true;
 
@@ -313,9 +313,9 @@ namespace PDFMetadataEditor
             ShowProgressDialog();
         }
 
-        void UpdateGrid(string doc)
+        void UpdateGrid(string path)
         {
-            DocumentDescription d = new DocumentDescription(doc);
+            DocumentDescription d = new DocumentDescription(path);
             documents.Add(d);
         }
 
@@ -707,13 +707,13 @@ namespace PDFMetadataEditor
         /// example, a child of a top-level entry is shown with one leading tab. An entry without a
         /// Title is not listed, but its Kids are still walked.
         /// </summary>
-        void OutputBookmark(ListBox.ObjectCollection Items, int level, IList<INullValueDictionary<string, object>> name)
+        void OutputBookmark(ListBox.ObjectCollection Items, int level, IList<INullValueDictionary<string, object>> bookmarks)
         {
-            if (name == null)
+            if (bookmarks == null)
             {
                 return;
             }
-            foreach (INullValueDictionary<string, object> entry in name)
+            foreach (INullValueDictionary<string, object> entry in bookmarks)
             {
                 StringBuilder s = new StringBuilder(new String('\t', level));
                 if (entry["Title"] != null)
@@ -912,14 +912,14 @@ namespace PDFMetadataEditor
             LicensingLibrary license = new LicensingLibrary(_productCode, _productName, _webSite, string.Empty, string.Empty);
             license.TrialDays = _trialDays;
             license.CheckLicense();
-            frmAbout x = new frmAbout(_productName,
+            frmAbout about = new frmAbout(_productName,
                 _formCaption,
                 _companyName,
                 _webSite,
                 "info@vendor.example",
                 "support@vendor.example",
                 license.AdditionalInfo);
-            x.ShowDialog(this);
+            about.ShowDialog(this);
             LicensingLibrary license2 = new LicensingLibrary(_productCode, _productName, _webSite, string.Empty, string.Empty);
             license2.TrialDays = _trialDays;
             new frmRegistration(license2).ShowDialog(this);
@@ -1006,7 +1006,7 @@ namespace PDFMetadataEditor
             LoadFolders();
         }
 
-        private void dataGridView1_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Only a double-click in the first column opens the document with its associated
             // application.

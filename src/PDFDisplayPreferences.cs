@@ -419,56 +419,56 @@ namespace PDFMetadataEditor
 			{
 				// A PageMode that is not a name becomes null and matches no branch, leaving the
 				// mode bits at zero.
-				PdfName nameD = Catalog.Get(PdfName.Pagemode) as PdfName;
-				if(nameD == PdfName.Usenone)
+				PdfName modeName = Catalog.Get(PdfName.Pagemode) as PdfName;
+				if(modeName == PdfName.Usenone)
 				{
 					prefs |= PdfWriter.PageModeUseNone;
 				}
-				if(nameD == PdfName.Useoutlines)
+				if(modeName == PdfName.Useoutlines)
 				{
 					prefs |= PdfWriter.PageModeUseOutlines;
 				}
-				if(nameD == PdfName.Useoc)
+				if(modeName == PdfName.Useoc)
 				{
 					prefs |= PdfWriter.PageModeUseOC;
 				}
-				if(nameD == PdfName.Useattachments)
+				if(modeName == PdfName.Useattachments)
 				{
 					prefs |= PdfWriter.PageModeUseAttachments;
 				}
-				if(nameD == PdfName.Usethumbs)
+				if(modeName == PdfName.Usethumbs)
 				{
 					prefs |= PdfWriter.PageModeUseThumbs;
 				}
-				if(nameD == PdfName.Fullscreen)
+				if(modeName == PdfName.Fullscreen)
 				{
 					prefs |= PdfWriter.PageModeFullScreen;
 				}
 			}
 			if(Catalog.Contains(PdfName.Pagelayout))
 			{
-				PdfName nameL = Catalog.Get(PdfName.Pagelayout) as PdfName;
-				if(nameL == PdfName.Singlepage)
+				PdfName layoutName = Catalog.Get(PdfName.Pagelayout) as PdfName;
+				if(layoutName == PdfName.Singlepage)
 				{
 					prefs |= PdfWriter.PageLayoutSinglePage;
 				}
-				if(nameL == PdfName.Onecolumn)
+				if(layoutName == PdfName.Onecolumn)
 				{
 					prefs |= PdfWriter.PageLayoutOneColumn;
 				}
-				if(nameL == PdfName.Twocolumnleft)
+				if(layoutName == PdfName.Twocolumnleft)
 				{
 					prefs |= PdfWriter.PageLayoutTwoColumnLeft;
 				}
-				if(nameL == PdfName.Twocolumnright)
+				if(layoutName == PdfName.Twocolumnright)
 				{
 					prefs |= PdfWriter.PageLayoutTwoColumnRight;
 				}
-				if(nameL == PdfName.Twopageleft)
+				if(layoutName == PdfName.Twopageleft)
 				{
 					prefs |= PdfWriter.PageLayoutTwoPageLeft;
 				}
-				if(nameL == PdfName.Twopageright)
+				if(layoutName == PdfName.Twopageright)
 				{
 					prefs |= PdfWriter.PageLayoutTwoPageRight;
 				}
