@@ -12,7 +12,8 @@ using Xunit;
 namespace PDFMetadataEditor.Tests
 {
     /// <summary>
-    /// One short test a job of ../shared/JOBS.md, through FormMain as the program joins it.
+    /// One short test for each thing a user does with the program, through FormMain as
+    /// Program.Main starts it.
     /// </summary>
     public class JobTests
     {
