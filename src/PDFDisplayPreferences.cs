@@ -118,6 +118,18 @@ namespace PDFMetadataEditor
 		private int prefs;
 
 
+		/// <summary>
+		/// The six page layout bits, PdfWriter.PageLayoutSinglePage to PageLayoutTwoPageRight.
+		/// </summary>
+		public const int PageLayoutBits = 0x003F;
+
+
+		/// <summary>
+		/// The six page mode bits, PdfWriter.PageModeUseNone to PageModeUseAttachments.
+		/// </summary>
+		public const int PageModeBits = 0x0FC0;
+
+
 		public int Preferences
 		{
 			get{ return prefs;}
@@ -280,7 +292,7 @@ namespace PDFMetadataEditor
 			{
 				// Clears all six layout bits first so exactly one is set afterwards; e.g.
 				// TwoUpFacing turns 0x0041 into 0x0050.
-				prefs &= ~0x003F;
+				prefs &= ~PageLayoutBits;
 				if(value == PDFDocumentPageLayout.SinglePage)
 				{
 					prefs |= PdfWriter.PageLayoutSinglePage;
@@ -343,9 +355,9 @@ namespace PDFMetadataEditor
 			}
 			set 
 			{
-				// 0xFC0 covers bits 0x0040 through 0x0800, the six mode bits, leaving layout and
-				// viewer flags untouched.
-				prefs &= ~0xFC0;
+				// PageModeBits covers bits 0x0040 through 0x0800, the six mode bits, leaving layout
+				// and viewer flags untouched.
+				prefs &= ~PageModeBits;
 				switch(value)
 				{
 					case PDFDocumentPageMode.FullScreen: prefs |= PdfWriter.PageModeFullScreen; break;

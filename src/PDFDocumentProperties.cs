@@ -305,12 +305,12 @@ namespace PDFMetadataEditor
 				catalog.Remove(PdfName.Viewerpreferences);
 			}
 			// Both arrays follow the order of the enums' members.
-			if((preferences.Preferences & 0x0FC0) != 0)
+			if((preferences.Preferences & PDFDisplayPreferences.PageModeBits) != 0)
 			{
 				PdfName[] modes = { PdfName.Fullscreen, PdfName.Usenone, PdfName.Useoutlines, PdfName.Usethumbs, PdfName.Useoc, PdfName.Useattachments };
 				catalog.Put(PdfName.Pagemode, modes[(int)preferences.PageMode]);
 			}
-			if((preferences.Preferences & 0x003F) != 0)
+			if((preferences.Preferences & PDFDisplayPreferences.PageLayoutBits) != 0)
 			{
 				PdfName[] layouts = { PdfName.Singlepage, PdfName.Onecolumn, PdfName.Twocolumnleft, PdfName.Twocolumnright, PdfName.Twopageleft, PdfName.Twopageright };
 				catalog.Put(PdfName.Pagelayout, layouts[(int)preferences.PageLayout]);
